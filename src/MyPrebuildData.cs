@@ -57,16 +57,15 @@ public class MyPrebuildData {
 		return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}", pd.protoId, pd.modelIndex, pd.pos.x, pd.pos.y, pd.pos.z, pd.rot.x, pd.rot.y, pd.rot.z, pd.rot.w, pd.recipeId);
 	}
 
-	public int posSetNum{
+	public long posSetNum{
 		get {
 			// Truncates toward zero to one decimal place, so 12.37 and 12.39 both give 12.3, and
 			// -0.05 gives 0.
-			float x = (int)(pd.pos.x * 10.0F) / 10.0F;
-			float y = (int)(pd.pos.y * 10.0F) / 10.0F;
-			float z = (int)(pd.pos.z * 10.0F) / 10.0F;
-			// Fields overlap rather than pack: x=1.5, y=2.5, z=3.5 yields 1502503 (z=3.5 truncates
-			// when cast), so distinct positions can share a key.
-			return (int)(x * 1000000.0F + y * 1000.0F + z);
+			long x = (int)(pd.pos.x * 10.0F);
+			long y = (int)(pd.pos.y * 10.0F);
+			long z = (int)(pd.pos.z * 10.0F);
+			// Five digits a field, in tenths: distinct keys within 5000 of the origin.
+			return x * 10000000000 + y * 100000 + z;
 		}
 	}
 

@@ -48,7 +48,8 @@ public class MyPrebuildDataTests {
 
 	[Fact]
 	public void PositionKeyTruncatesToOneDecimal() {
-		Assert.Equal(12300, new MyPrebuildData(Prebuild(new Vector3(0, 12.37F, 0)), 0).posSetNum);
-		Assert.Equal(12300, new MyPrebuildData(Prebuild(new Vector3(0, 12.39F, 0)), 0).posSetNum);
+		Assert.Equal(12300000, new MyPrebuildData(Prebuild(new Vector3(0, 12.37F, 0)), 0).posSetNum);
+		Assert.Equal(12300000, new MyPrebuildData(Prebuild(new Vector3(0, 12.39F, 0)), 0).posSetNum);
+		Assert.NotEqual(new MyPrebuildData(Prebuild(new Vector3(200, 0, 0)), 0).posSetNum, new MyPrebuildData(Prebuild(new Vector3(200, 0, 1)), 0).posSetNum);
 	}
 }
